@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GarriTra.Tests
+{
+	/// <summary>
+	/// Drives the real main window as a user would: its menus, boxes and buttons, with each
+	/// modal window that a click opens answered by a Timer inside the modal loop.
+	/// </summary>
+	public class Form1Tests : IDisposable
+	{
+		readonly Form1 form = new Form1();
+		readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		// Captions of the message boxes and prompts of the data-entry dialog, in order.
+		readonly List<string> seen = new List<string>();
+
+		public Form1Tests()
+		{
+			Directory.CreateDirectory(folder);
+			Directory.SetCurrentDirectory(folder);
+			form.Show();
+		}
+
+		public void Dispose()
+		{
+			form.Dispose();
+		}
+
+		Control Find(string name)
+		{
+			return form.Controls[name];
+		}
+
+		void Menu(string menu, string item)
+		{
+			ToolStripMenuItem top = (ToolStripMenuItem)form.MainMenuStrip.Items.Cast<ToolStripItem>().First(m => m.Text == menu);
+			top.DropDownItems.Cast<ToolStripItem>().First(m => m.Text == item).PerformClick();
+		}
+
+		void Click(string button, params string[] typed)
+		{
+			Answer(() => ((Button)Find(button)).PerformClick(), typed);
+		}
+
+		/// <summary>
+		/// Does what a user does; the data-entry dialog that it opens gets the typed values one
+		/// by one, and each message box is closed.
+		/// </summary>
+		void Answer(Action act, params string[] typed)
+		{
+			Queue<string> values = new Queue<string>(typed);
+			Timer timer = new Timer();
+			timer.Interval = 100;
+			timer.Tick += delegate
+			{
+				foreach (Form modal in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					if (modal == form || !modal.Visible)
+					{
+						continue;
+					}
+					if (modal is Enter_data)
+					{
+						while (modal.Visible && values.Count > 0)
+						{
+							seen.Add(modal.Controls["label_Prompt"].Text);
+							modal.Controls["textBox_Value"].Text = values.Dequeue();
+							((Button)modal.Controls["button_Next"]).PerformClick();
+						}
+					}
+					else
+					{
+						seen.Add(modal.Text);
+					}
+					modal.Close();
+				}
+			};
+			timer.Start();
+			try
+			{
+				act();
+			}
+			finally
+			{
+				timer.Dispose();
+			}
+		}
+
+		void Counts(string variables, string constraints)
+		{
+			Find("textBox_No_variables").Text = variables;
+			Find("textBox_No_constraints").Text = constraints;
+		}
+
+		[Fact]
+		public void Starts_from_its_resources_titled_with_three_menus()
+		{
+			Assert.Equal(16, form.Icon.Width);
+			Assert.EndsWith("Problem Solver", form.Text);
+			Assert.Equal(new[] { "File", "Standard problems", "Help" },
+				form.MainMenuStrip.Items.Cast<ToolStripItem>().Select(m => m.Text));
+		}
+
+		[Fact]
+		public void New_problem_empties_the_counts_the_solution_and_the_coefficients()
+		{
+			Form1.Syntelestes_constraints.Add("1");
+			Form1.Syntelestes_main_function.Add("1");
+			Find("richTextBox_Solution").Text = "SOLUTION";
+			Menu("File", "New problem");
+
+			foreach (string name in new[] { "textBox_No_variables", "textBox_No_constraints" })
+			{
+				Assert.False(((TextBox)Find(name)).ReadOnly);
+				Assert.Equal("", Find(name).Text);
+			}
+			Assert.Equal("(no explanations)", Find("label_Explanation1").Text);
+			Assert.Equal("(no explanations)", Find("label_Explanation2").Text);
+			Assert.Equal("", Find("richTextBox_Solution").Text);
+			Assert.Empty(Form1.Syntelestes_constraints);
+			Assert.Empty(Form1.Syntelestes_main_function);
+		}
+
+		[Fact]
+		public void Production_mixture_explains_products_and_raw_materials()
+		{
+			Menu("Standard problems", "Production mixture");
+			Assert.Equal("(number or products produced)", Find("label_Explanation1").Text);
+			Assert.Equal("(number of raw materials used)", Find("label_Explanation2").Text);
+		}
+
+		[Fact]
+		public void Transportation_takes_factories_and_warehouses_and_refuses_an_empty_count()
+		{
+			Menu("Standard problems", "Transportation programming");
+			Find("textBox_Secret_1").Text = "2";
+			Click("button_Secret_ok");
+			Assert.Equal(new[] { "Incomplete data entry!" }, seen);
+			Assert.True(Find("textBox_Secret_2").Visible);
+
+			Find("textBox_Secret_2").Text = "3";
+			Click("button_Secret_ok");
+			Assert.Equal("6", Find("textBox_No_variables").Text);
+			Assert.Equal("5", Find("textBox_No_constraints").Text);
+			Assert.False(Find("textBox_Secret_1").Visible);
+			Assert.False(Find("button_Secret_ok").Visible);
+		}
+
+		[Fact]
+		public void Entering_data_before_the_counts_are_set_is_refused()
+		{
+			Menu("File", "New problem");
+			Click("button_Enter_constraints");
+			Click("button_Enter_main_function");
+			Assert.Equal(new[] { "Number of variables and/or constraints not defined",
+				"Number of variables and/or constraints not defined" }, seen);
+		}
+
+		[Fact]
+		public void Help_menu_shows_how_to_and_about()
+		{
+			Answer(() => Menu("Help", "How to..."));
+			Answer(() => Menu("Help", "About..."));
+			Assert.Equal("How to solve problems...", seen[0]);
+			Assert.StartsWith("About ", seen[1]);
+		}
+
+		[Fact]
+		public void Exit_thanks_the_user_and_ends_the_application()
+		{
+			try
+			{
+				Answer(() => Menu("File", "Exit..."));
+				Assert.StartsWith("Exit ", seen[0]);
+				Assert.True(form.IsDisposed);
+			}
+			finally
+			{
+				// Application.Exit disposed every open form and left a quit message that would
+				// end the next modal loop: the other tests start as a new program does.
+				Application.DoEvents();
+				Form1.EnterData = new Enter_data();
+			}
+		}
+	}
+}
