@@ -855,6 +855,8 @@ namespace GarriTra
 		{
 			cn = 0;
 			vn = 0;
+			Factories_number = 0;
+			Warehouses_number = 0;
 
 			// Only the transportation problem shows the factory and warehouse inputs, and its
 			// counts are set through the OK button.

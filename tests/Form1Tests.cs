@@ -140,16 +140,20 @@ namespace GarriTra.Tests
 		{
 			Menu("Standard problems", "Transportation programming");
 			Find("textBox_Secret_1").Text = "2";
-			Click("button_Secret_ok");
-			Assert.Equal(new[] { "Incomplete data entry!" }, seen);
-			Assert.True(Find("textBox_Secret_2").Visible);
-
 			Find("textBox_Secret_2").Text = "3";
 			Click("button_Secret_ok");
 			Assert.Equal("6", Find("textBox_No_variables").Text);
 			Assert.Equal("5", Find("textBox_No_constraints").Text);
 			Assert.False(Find("textBox_Secret_1").Visible);
 			Assert.False(Find("button_Secret_ok").Visible);
+
+			// A new transportation problem does not take the counts of the last one.
+			Menu("Standard problems", "Transportation programming");
+			Find("textBox_Secret_1").Text = "2";
+			Click("button_Secret_ok");
+			Assert.Equal(new[] { "Incomplete data entry!" }, seen);
+			Assert.True(Find("textBox_Secret_2").Visible);
+			Assert.Equal("", Find("textBox_No_variables").Text);
 		}
 
 		[Fact]
