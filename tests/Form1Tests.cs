@@ -167,6 +167,51 @@ namespace GarriTra.Tests
 		}
 
 		[Fact]
+		public void Entered_values_reach_the_coefficient_lists_in_order()
+		{
+			Menu("File", "New problem");
+			Counts("2", "3");
+			Click("button_Enter_constraints", "1", "2", "3", "4", "5", "6", "7", "8", "9");
+			Click("button_Enter_main_function", "10", "11");
+
+			Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8", "9" }, Form1.Syntelestes_constraints.Cast<string>());
+			Assert.Equal(new[] { "10", "11" }, Form1.Syntelestes_main_function.Cast<string>());
+			Assert.Equal("Constraint 1, coefficient of x2", seen[1]);
+			Assert.Equal("Constraint 3, right-hand side", seen[8]);
+			Assert.Equal("Function to maximize, coefficient of x1", seen[9]);
+		}
+
+		[Fact]
+		public void Production_mixture_prompts_name_products_and_raw_materials()
+		{
+			Menu("Standard problems", "Production mixture");
+			Counts("2", "2");
+			Click("button_Enter_constraints", "1", "2", "3", "4", "5", "6");
+			Click("button_Enter_main_function", "7", "8");
+
+			Assert.Equal("Units of raw material 1 used for one unit of product 2", seen[1]);
+			Assert.Equal("Available units of raw material 2", seen[5]);
+			Assert.Equal("Profit of one unit of product 2", seen[7]);
+		}
+
+		[Fact]
+		public void Transportation_prompts_name_factories_and_warehouses()
+		{
+			Menu("Standard problems", "Transportation programming");
+			Find("textBox_Secret_1").Text = "2";
+			Find("textBox_Secret_2").Text = "2";
+			Click("button_Secret_ok");
+			Click("button_Enter_constraints", Enumerable.Range(1, 20).Select(n => n.ToString()).ToArray());
+			Click("button_Enter_main_function", "1", "2", "3", "4");
+
+			Assert.Equal("Constraint of factory 1, coefficient of route x2 (factory 1 -> warehouse 2)", seen[1]);
+			Assert.Equal("Capacity of factory 2", seen[9]);
+			Assert.Equal("Constraint of warehouse 1, coefficient of route x3 (factory 2 -> warehouse 1)", seen[12]);
+			Assert.Equal("Demand of warehouse 2", seen[19]);
+			Assert.Equal("Profit of one unit on route x3 (factory 2 -> warehouse 1)", seen[22]);
+		}
+
+		[Fact]
 		public void Help_menu_shows_how_to_and_about()
 		{
 			Answer(() => Menu("Help", "How to..."));
