@@ -607,6 +607,13 @@ namespace GarriTra
 										solution[j] + " units of product " + (j + 1);
 									break;
 								}
+								case 2:// Πρόβλημα μεταφοράς
+								{
+									richTextBox_Solution.Text = richTextBox_Solution.Text + "\nTransport " +
+										solution[j] + " units from factory " + (j / Warehouses_number + 1) +
+										" to warehouse " + (j % Warehouses_number + 1);
+									break;
+								}
 							}
 						}
 
@@ -627,16 +634,17 @@ namespace GarriTra
 
 					if (Solution_found == false)
 					{
-						// Ratio test: the constraint row with the smallest right-hand side to
-						// pivot-column ratio becomes the leaving row og. Because the comparison is
-						// strict, a tie keeps the earlier row. The search starts from row 0, so
-						// row 0 is compared with itself once.
-						keks_min = dedomena[0, columns - 1] / dedomena[0, os];
-						og = 0;
+						// Ratio test: among the constraint rows whose pivot-column entry is greater
+						// than 0, the row with the smallest right-hand side to pivot-column ratio
+						// becomes the leaving row og. Because the comparison is strict, a tie keeps
+						// the earlier row. Where no row qualifies (an unbounded problem) og stays -1,
+						// and reading the pivot below ends the solve in the warning.
+						keks_min = System.Double.MaxValue;
+						og = -1;
 						for (i = 0; i < (lines - 1); i++)
 						{
 							keks = dedomena[i, columns - 1] / dedomena[i, os];
-							if (keks < keks_min)
+							if ((dedomena[i, os] > 0) && (keks < keks_min))
 							{
 								og = i;
 								keks_min = keks;

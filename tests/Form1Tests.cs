@@ -30,6 +30,7 @@ namespace GarriTra.Tests
 		public void Dispose()
 		{
 			form.Dispose();
+			Directory.Delete(folder, true);
 		}
 
 		Control Find(string name)
@@ -90,6 +91,14 @@ namespace GarriTra.Tests
 			{
 				timer.Dispose();
 			}
+		}
+
+		void Solve(string variables, string constraints, string[] rows, params string[] function)
+		{
+			Counts(variables, constraints);
+			Click("button_Enter_constraints", rows);
+			Click("button_Enter_main_function", function);
+			Click("button_Solve_problem");
 		}
 
 		void Counts(string variables, string constraints)
@@ -182,33 +191,81 @@ namespace GarriTra.Tests
 		}
 
 		[Fact]
-		public void Production_mixture_prompts_name_products_and_raw_materials()
+		public void Production_mixture_prompts_name_products_and_raw_materials_and_solution_prints_units()
 		{
+			// Product 1 takes 1 and 2 units of the raw materials, product 2 takes 1 and 1; 4 and 6
+			// units are available; the profits are 3 and 2: produce 2 of each.
 			Menu("Standard problems", "Production mixture");
-			Counts("2", "2");
-			Click("button_Enter_constraints", "1", "2", "3", "4", "5", "6");
-			Click("button_Enter_main_function", "7", "8");
+			Solve("2", "2", new[] { "1", "1", "4", "2", "1", "6" }, "3", "2");
 
 			Assert.Equal("Units of raw material 1 used for one unit of product 2", seen[1]);
 			Assert.Equal("Available units of raw material 2", seen[5]);
 			Assert.Equal("Profit of one unit of product 2", seen[7]);
+			Assert.Equal("SOLUTION\n\nProduce 2 units of product 1\nProduce 2 units of product 2\n\nto maximize your profits.",
+				Find("richTextBox_Solution").Text);
 		}
 
 		[Fact]
-		public void Transportation_prompts_name_factories_and_warehouses()
+		public void Transportation_prompts_name_factories_and_warehouses_and_solution_prints_routes()
 		{
 			Menu("Standard problems", "Transportation programming");
 			Find("textBox_Secret_1").Text = "2";
 			Find("textBox_Secret_2").Text = "2";
 			Click("button_Secret_ok");
-			Click("button_Enter_constraints", Enumerable.Range(1, 20).Select(n => n.ToString()).ToArray());
-			Click("button_Enter_main_function", "1", "2", "3", "4");
+			// Factories hold 5 and 4 units, warehouses take 3 and 6; the profits per unit on
+			// the routes x1 to x4 are 4, 1, 2 and 3.
+			Click("button_Enter_constraints", "1", "1", "0", "0", "5", "0", "0", "1", "1", "4",
+				"1", "0", "1", "0", "3", "0", "1", "0", "1", "6");
+			Click("button_Enter_main_function", "4", "1", "2", "3");
+			Click("button_Solve_problem");
 
 			Assert.Equal("Constraint of factory 1, coefficient of route x2 (factory 1 -> warehouse 2)", seen[1]);
 			Assert.Equal("Capacity of factory 2", seen[9]);
 			Assert.Equal("Constraint of warehouse 1, coefficient of route x3 (factory 2 -> warehouse 1)", seen[12]);
 			Assert.Equal("Demand of warehouse 2", seen[19]);
 			Assert.Equal("Profit of one unit on route x3 (factory 2 -> warehouse 1)", seen[22]);
+			Assert.Equal("SOLUTION\n\nTransport 3 units from factory 1 to warehouse 1\nTransport 2 units from factory 1 to warehouse 2" +
+				"\nTransport 0 units from factory 2 to warehouse 1\nTransport 4 units from factory 2 to warehouse 2",
+				Find("richTextBox_Solution").Text);
+		}
+
+		[Fact]
+		public void Solve_prints_the_optimum_and_writes_the_trace_files()
+		{
+			Menu("File", "New problem");
+			Solve("2", "3", new[] { "1", "1", "4", "1", "3", "6", "1", "0", "3" }, "3", "2");
+
+			Assert.Equal("SOLUTION\n\nx1 = 3\nx2 = 1", Find("richTextBox_Solution").Text);
+			Assert.Equal(new[] { "Simplex algorithm finished" }, seen.Skip(11));
+			Assert.True(File.Exists("c:\\GarriTra_initial_array.txt"));
+			Assert.True(File.Exists("c:\\GarriTra_array_Pass_1_Subpass_1.txt"));
+			Assert.True(File.Exists("c:\\GarriTra_Solution_array.txt"));
+		}
+
+		[Fact]
+		public void Ratio_test_skips_a_row_whose_pivot_column_entry_is_negative()
+		{
+			// x1 - x2 <= 1 and x2 <= 2: once x2 enters, the first row's entry is -1.
+			Menu("File", "New problem");
+			Solve("2", "2", new[] { "1", "-1", "1", "0", "1", "2" }, "1", "1");
+
+			Assert.Equal("SOLUTION\n\nx1 = 3\nx2 = 2", Find("richTextBox_Solution").Text);
+		}
+
+		[Fact]
+		public void A_letter_no_values_or_an_unbounded_problem_end_in_the_warning()
+		{
+			Menu("File", "New problem");
+			Solve("1", "1", new[] { "1", "a" }, "1");
+			Menu("File", "New problem");
+			Counts("1", "1");
+			Click("button_Solve_problem");
+			// x1 can grow without end: no row has a positive entry in its column.
+			Menu("File", "New problem");
+			Solve("1", "1", new[] { "-1", "1" }, "1");
+
+			string[] boxes = seen.Where(caption => caption.EndsWith("Exception detected...")).ToArray();
+			Assert.Equal(3, boxes.Length);
 		}
 
 		[Fact]
