@@ -507,7 +507,7 @@ namespace GarriTra
 				}
 
 				//Αποθήκευση των δεδομένων του αρχικού πίνακα
-				StreamWriter sampleOutputArray = new StreamWriter("c:\\GarriTra_initial_array.txt");
+				StreamWriter sampleOutputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_initial_array.txt");
 				for (i = 0; i < lines; i++)
 				{
 					for (j = 0; j < columns; j++)
@@ -542,7 +542,7 @@ namespace GarriTra
 						richTextBox_Solution.Text = "SOLUTION\n";
 						MessageBox.Show("Solution found!","Simplex algorithm finished",MessageBoxButtons.OK,MessageBoxIcon.Information);
 						//Αποθήκευση των δεδομένων του πίνακα λύσης
-						StreamWriter outputArray = new StreamWriter("c:\\GarriTra_Solution_array.txt");
+						StreamWriter outputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_Solution_array.txt");
 						for (i = 0; i < lines; i++)
 						{
 							for (j = 0; j < columns; j++)
@@ -658,7 +658,7 @@ namespace GarriTra
 
 						//Αποθήκευση των δεδομένων του πίνακα που συγκρίθηκε και βρέθηκαν
 						//οδηγός στήλη και οδηγός γραμμή
-						StreamWriter outputArray = new StreamWriter("c:\\GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
+						StreamWriter outputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
 
 						outputArray.WriteLine("Οδηγός στήλη:" + os);
 						outputArray.WriteLine("Οδηγός γραμμή:" + (og));
@@ -698,7 +698,7 @@ namespace GarriTra
 						}
 
 						//Αποθήκευση των αλλαγών
-						outputArray = new StreamWriter("c:\\GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
+						outputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
 						for (i = 0; i < lines; i++)
 						{
 							for (j = 0; j < columns; j++)
@@ -718,7 +718,7 @@ namespace GarriTra
 						}
 
 						//Αποθήκευση των δεδομένων της οδηγού γραμμής πηγαίνοντας την ψηφία 1
-						outputArray = new StreamWriter("c:\\GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
+						outputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
 						for (i = 0; i < lines; i++)
 						{
 							for (j = 0; j < columns; j++)
@@ -741,7 +741,7 @@ namespace GarriTra
 						}
 
 						//Αποθήκευση των δεδομένων της οδηγών στήλης πηγαίνοντας τα ψηφία στο 0
-						outputArray = new StreamWriter("c:\\GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
+						outputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_array_Pass_" + Algorithm_pass + "_Subpass_" + Algorithm_subpass + ".txt");
 						for (i = 0; i < lines; i++)
 						{
 							for (j = 0; j < columns; j++)

@@ -16,21 +16,17 @@ namespace GarriTra.Tests
 	public class Form1Tests : IDisposable
 	{
 		readonly Form1 form = new Form1();
-		readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 		// Captions of the message boxes and prompts of the data-entry dialog, in order.
 		readonly List<string> seen = new List<string>();
 
 		public Form1Tests()
 		{
-			Directory.CreateDirectory(folder);
-			Directory.SetCurrentDirectory(folder);
 			form.Show();
 		}
 
 		public void Dispose()
 		{
 			form.Dispose();
-			Directory.Delete(folder, true);
 		}
 
 		Control Find(string name)
@@ -232,14 +228,16 @@ namespace GarriTra.Tests
 		[Fact]
 		public void Solve_prints_the_optimum_and_writes_the_trace_files()
 		{
+			// The trace files go to the user's temporary folder, which the user may write to.
+			string[] traces = new[] { "initial_array", "array_Pass_1_Subpass_1", "Solution_array" }
+				.Select(trace => Path.Combine(Path.GetTempPath(), "GarriTra_" + trace + ".txt")).ToArray();
+			Array.ForEach(traces, File.Delete);
 			Menu("File", "New problem");
 			Solve("2", "3", new[] { "1", "1", "4", "1", "3", "6", "1", "0", "3" }, "3", "2");
 
 			Assert.Equal("SOLUTION\n\nx1 = 3\nx2 = 1", Find("richTextBox_Solution").Text);
 			Assert.Equal(new[] { "Simplex algorithm finished" }, seen.Skip(11));
-			Assert.True(File.Exists("c:\\GarriTra_initial_array.txt"));
-			Assert.True(File.Exists("c:\\GarriTra_array_Pass_1_Subpass_1.txt"));
-			Assert.True(File.Exists("c:\\GarriTra_Solution_array.txt"));
+			Assert.All(traces, trace => Assert.True(File.Exists(trace)));
 		}
 
 		[Fact]
