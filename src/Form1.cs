@@ -772,6 +772,9 @@ namespace GarriTra
 			catch(System.FormatException)
 			{
 			}
+			catch(System.OverflowException)
+			{
+			}
 		}
 
 		private void button_Enter_constraints_Click(object sender, System.EventArgs e)
@@ -787,8 +790,10 @@ namespace GarriTra
 				EnterData.ShowDialog();
 
 				// Reads cn * (vn + 1) values, matching the row layout that the solver expects.
-				// With vn = 2 and cn = 3 that is 9 values.
-				for (i = 0; i < (vn * cn + cn); i++)
+				// With vn = 2 and cn = 3 that is 9 values. They replace the values entered before;
+				// a dialog closed early leaves fewer, and SOLVE then shows its warning.
+				Syntelestes_constraints.Clear();
+				for (i = 0; (i < (vn * cn + cn)) && (i < Enter_data.Data_entered.Count); i++)
 				{
 					Syntelestes_constraints.Add(Enter_data.Data_entered[i]);
 				}
@@ -809,7 +814,8 @@ namespace GarriTra
 				Update_EnterData();
 				EnterData.ShowDialog();
 
-				for (i = 0; i < vn; i++)
+				Syntelestes_main_function.Clear();
+				for (i = 0; (i < vn) && (i < Enter_data.Data_entered.Count); i++)
 				{
 					Syntelestes_main_function.Add(Enter_data.Data_entered[i]);
 				}
@@ -844,6 +850,9 @@ namespace GarriTra
 				cn = System.Int32.Parse(textBox_No_constraints.Text);
 			}
 			catch(System.FormatException)
+			{
+			}
+			catch(System.OverflowException)
 			{
 			}
 		}
@@ -956,6 +965,9 @@ namespace GarriTra
 			catch (System.FormatException)
 			{			
 			}
+			catch (System.OverflowException)
+			{
+			}
 		}
 
 		private void textBox_Secret_2_TextChanged(object sender, System.EventArgs e)
@@ -967,6 +979,9 @@ namespace GarriTra
 			}
 			catch (System.FormatException)
 			{			
+			}
+			catch (System.OverflowException)
+			{
 			}
 		}
 

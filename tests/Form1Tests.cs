@@ -184,6 +184,12 @@ namespace GarriTra.Tests
 			Assert.Equal("Constraint 1, coefficient of x2", seen[1]);
 			Assert.Equal("Constraint 3, right-hand side", seen[8]);
 			Assert.Equal("Function to maximize, coefficient of x1", seen[9]);
+
+			// Entering again replaces the values entered before.
+			Click("button_Enter_constraints", "9", "8", "7", "6", "5", "4", "3", "2", "1");
+			Click("button_Enter_main_function", "12", "13");
+			Assert.Equal(new[] { "9", "8", "7", "6", "5", "4", "3", "2", "1" }, Form1.Syntelestes_constraints.Cast<string>());
+			Assert.Equal(new[] { "12", "13" }, Form1.Syntelestes_main_function.Cast<string>());
 		}
 
 		[Fact]
@@ -261,9 +267,12 @@ namespace GarriTra.Tests
 			// x1 can grow without end: no row has a positive entry in its column.
 			Menu("File", "New problem");
 			Solve("1", "1", new[] { "-1", "1" }, "1");
+			// The data-entry dialog closed after the first of two values.
+			Menu("File", "New problem");
+			Solve("1", "1", new[] { "1" }, "1");
 
 			string[] boxes = seen.Where(caption => caption.EndsWith("Exception detected...")).ToArray();
-			Assert.Equal(3, boxes.Length);
+			Assert.Equal(4, boxes.Length);
 		}
 
 		[Fact]
