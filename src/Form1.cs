@@ -558,7 +558,7 @@ namespace GarriTra
 						for (j = 0; j < vn; j++)
 						{
 							//Έλεγξε αν σε τούτη τη στήλη υπάρχει ένας ΚΑΙ ΜΟΝΟ μη μηδενικός αριθμός
-							int negativesNumber = 0;
+							int nonzerosNumber = 0;
 							for (i = 0; i < lines; i++)
 							{
 								// A column counts as basic only when exactly one entry in it is
@@ -567,10 +567,10 @@ namespace GarriTra
 								// is reported as 0.
 								if (dedomena[i, j] != 0)
 								{
-									negativesNumber++;
+									nonzerosNumber++;
 								}
 							}
-							if (negativesNumber == 1)
+							if (nonzerosNumber == 1)
 							{
 								//Σε τούτη τη στήλη υπάρχει ΜΟΝΟ ΕΝΑΣ μη μηδενικός αριθμός.
 								//Βρες ποιός είναι αυτός ο αριθμός
