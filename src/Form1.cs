@@ -39,8 +39,8 @@ namespace GarriTra
 		public static int Algorithm_pass=0;
 		public static int Algorithm_subpass=0;
 
-		public static double keks=0.00000;
-		public static double keks_min=0.00000;
+		public static double ratio=0.00000;
+		public static double ratio_min=0.00000;
 
 		private System.Windows.Forms.MenuStrip menuStrip1;
 		private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
@@ -639,15 +639,15 @@ namespace GarriTra
 						// becomes the leaving row og. Because the comparison is strict, a tie keeps
 						// the earlier row. Where no row qualifies (an unbounded problem) og stays -1,
 						// and reading the pivot below ends the solve in the warning.
-						keks_min = System.Double.MaxValue;
+						ratio_min = System.Double.MaxValue;
 						og = -1;
 						for (i = 0; i < (lines - 1); i++)
 						{
-							keks = dedomena[i, columns - 1] / dedomena[i, os];
-							if ((dedomena[i, os] > 0) && (keks < keks_min))
+							ratio = dedomena[i, columns - 1] / dedomena[i, os];
+							if ((dedomena[i, os] > 0) && (ratio < ratio_min))
 							{
 								og = i;
-								keks_min = keks;
+								ratio_min = ratio;
 							}
 						}
 
