@@ -507,15 +507,15 @@ namespace GarriTra
 				}
 
 				//Αποθήκευση των δεδομένων του αρχικού πίνακα
-				StreamWriter sampleOutputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_initial_array.txt");
+				StreamWriter initialOutputArray = new StreamWriter(Path.GetTempPath() + "GarriTra_initial_array.txt");
 				for (i = 0; i < lines; i++)
 				{
 					for (j = 0; j < columns; j++)
 					{
-						sampleOutputArray.WriteLine("dedomena[" + i + "," + j + "] = " + dedomena[i, j]);
+						initialOutputArray.WriteLine("dedomena[" + i + "," + j + "] = " + dedomena[i, j]);
 					}
 				}
-				sampleOutputArray.Close();
+				initialOutputArray.Close();
 
 				Algorithm_pass = 1;
 				Algorithm_subpass = 1;
